@@ -120,6 +120,7 @@ public static class Scenes
         panel.ZhaoPin_Info_Panel = Make("ZhaoPin_Info_Panel", null, false);
         panel.Building_Info_Panel = Make("Building_Info_Panel", null, false);
         panel.restartPrefab = Make("Restart_Panel", null, false);
+        panel.restartPrefab.AddComponent<GameRestart_Panel>();
         Label("Restart_Label", panel.restartPrefab, "重新开始将清空存档，确定吗？");
         Button("OK_Button", panel.restartPrefab);
         Button("Cancel_Button", panel.restartPrefab);
