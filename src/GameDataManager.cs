@@ -1030,14 +1030,14 @@ public class GameDataManager : MonoBehaviour
         SaveGameData(gameData.buluo_costTotal, "buluo_costTotal");
 
         // Only the first buluo_level*2 departments earn. The daily patient count is split evenly
-        // among them, and departmentEarnPer and Get_department_peopleList are indexed by that same
-        // i.
+        // among them, and each department's own earnPer and Get_department_peopleList are indexed by
+        // that same i.
         int department_Total = gameData.buluo_level * 2;
         float buluo_incomeTotal = 0;
         for (int i = 0; i < department_Total; i++)
         {
             float zhaolanNum = gameData.buluo_zhaolanDaily / (float)department_Total;
-            float earnPer = GameTextManager.departmentEarnPer[i];
+            float earnPer = gameData.buluo_department[i].earnPer;
 
             float tempAmount = 0;
             int tempSalary = 0;
