@@ -78,6 +78,7 @@ public class GameMusicManager : MonoBehaviour
             // Counts down three one-second ticks before the next clip. musicEndMark stops this
             // block from restarting the countdown every frame while the source is idle.
             interval = 3;
+            time_previous = Time.time;
             musicEndMark = true;
         }
         if (interval > 0)

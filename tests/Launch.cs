@@ -23,6 +23,21 @@ public static class Launch
         Player.Run("click Skip_Button");
     }
 
+    /// <summary>Steps the loop until the condition holds; the seconds that took.</summary>
+    public static float StepUntil(System.Func<bool> condition, float maxSeconds = 60f)
+    {
+        float start = Time.time;
+        while (!condition() && Time.time - start < maxSeconds)
+            Engine.Step(Player.Frame);
+        Assert.True(condition());
+        return Time.time - start;
+    }
+
+    public static Transform UIRoot
+    {
+        get { return UIRootManager.GetInstance().transform; }
+    }
+
     public static string Text(string labelName)
     {
         return Player.Find<UILabel>(labelName).text;
