@@ -25,8 +25,8 @@ namespace UnityEngine
         }
 
         internal static readonly List<GameObject> roots = new List<GameObject>();
-        internal static List<Pending> invokes = new List<Pending>();
-        private static List<Pending> coroutines = new List<Pending>();
+        internal static readonly List<Pending> invokes = new List<Pending>();
+        private static readonly List<Pending> coroutines = new List<Pending>();
         private static readonly Dictionary<string, Action> sceneBuilders = new Dictionary<string, Action>();
         internal static string pendingScene;
 
