@@ -31,8 +31,9 @@ public class MenuTests
     {
         Launch.Playing("仁心医院");
         Player.Start();
-        Player.Run("wait 0.1");
+        Player.Run("click Question_Button");
 
+        Assert.NotNull(Player.Find<UILabel>("QuestionMoney_Label"));
         Assert.Null(Player.Find<UIButton>("Button_GamePlay"));
         Assert.Equal("仁心医院", Launch.Text("HospitalName_Label"));
     }

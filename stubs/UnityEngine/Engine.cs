@@ -77,35 +77,43 @@ namespace UnityEngine
                 if (coroutine.dueTime <= Time.time && coroutines.Remove(coroutine) && !coroutine.owner.gameObject.destroyed)
                     RunCoroutine(coroutine.owner, coroutine.routine);
             }
-            List<Component> components = new List<Component>();
-            foreach (GameObject gameObject in AllObjects())
-                components.AddRange(gameObject.components);
-            foreach (Component component in components)
+            List<Component> components;
+            bool sent;
+            do
             {
-                if (!component.gameObject.activeInHierarchy)
+                // Objects activated by these passes get theirs in this frame too, as in Unity.
+                sent = false;
+                components = new List<Component>();
+                foreach (GameObject gameObject in AllObjects())
+                    components.AddRange(gameObject.components);
+                foreach (Component component in components)
                 {
-                    component.enabledState = false;
-                    continue;
+                    if (!component.gameObject.activeInHierarchy)
+                    {
+                        component.enabledState = false;
+                        continue;
+                    }
+                    if (!component.awoken)
+                    {
+                        component.awoken = sent = true;
+                        SendMessage(component, "Awake");
+                    }
+                    if (!component.enabledState)
+                    {
+                        component.enabledState = sent = true;
+                        SendMessage(component, "OnEnable");
+                    }
                 }
-                if (!component.awoken)
+                foreach (Component component in components)
                 {
-                    component.awoken = true;
-                    SendMessage(component, "Awake");
-                }
-                if (!component.enabledState)
-                {
-                    component.enabledState = true;
-                    SendMessage(component, "OnEnable");
+                    if (component.awoken && !component.started && component.gameObject.activeInHierarchy)
+                    {
+                        component.started = sent = true;
+                        SendMessage(component, "Start");
+                    }
                 }
             }
-            foreach (Component component in components)
-            {
-                if (component.awoken && !component.started && component.gameObject.activeInHierarchy)
-                {
-                    component.started = true;
-                    SendMessage(component, "Start");
-                }
-            }
+            while (sent);
             foreach (Component component in components)
             {
                 if (component.started && component.gameObject.activeInHierarchy)
