@@ -72,7 +72,6 @@ public class MenuTests
         Assert.Equal("", Launch.Text("HospitalName_Label"));
 
         Player.Start();
-        Player.Run("wait 0.1");
         Assert.NotNull(Player.Find<UIButton>("Button_GamePlay"));
     }
 }
