@@ -309,9 +309,7 @@ public class GameDataManager : MonoBehaviour
         gameData.setting_soundEffect = GetGameData<int>("setting_soundEffect");
         GameObject.Find("GameMusicManager").GetComponent<GameMusicManager>().SetGameMusic();
 
-        // After loading, one daily update runs at once and the UI is refreshed with its results.
-        // On the first day the update does nothing.
-        UpdateDataEveryday();
+        // The loaded day is already booked, so loading only refreshes the UI.
         UpdateUI_everyDay();
     }
 
@@ -1055,6 +1053,7 @@ public class GameDataManager : MonoBehaviour
             // This stores the department's net: income less one 30th of its monthly staff pay,
             // truncated to int. It builds up day after day.
             gameData.buluo_departmentIncome[i] += (int)((float)(result) - tempSalary / 30);
+            SaveGameData(gameData.buluo_departmentIncome[i], "buluo_departmentIncome_" + i);
 
         }
         gameData.buluo_incomeTotal += (int)buluo_incomeTotal;

@@ -41,6 +41,8 @@ public class GameMusicManager : MonoBehaviour
     }
     public void PlayBattleMusic()
     {
+        interval = 0;
+        musicEndMark = false;
         // Index 8 is outside the rotation range, so after this clip ends Update moves on to a
         // normal track.
         audioSource.clip = audios[8];

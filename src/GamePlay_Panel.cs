@@ -152,8 +152,12 @@ public class GamePlay_Panel : MonoBehaviour
         int shengwang = GameDataManager.GetShengWang();
         int buluo_level = GameDataManager.gameData.buluo_level;
 
-        // The threshold tables are indexed at level-1, so a level of 0 reads index -1 and throws
-        // before the level-9 check. Unlike UpdateUI, this method does not clamp the level.
+        // As in UpdateUI, a level of 0 counts as level 1, since the threshold tables are indexed
+        // at level-1.
+        if (buluo_level == 0)
+        {
+            buluo_level = 1;
+        }
         int levelNeed_money = GameTextManager.departmentLevelNeed_money[buluo_level - 1];
         int levelNeed_shengwang = GameTextManager.departmentLevelNeed_shengwang[buluo_level - 1];
         // Level 9 or above counts as the maximum, and both labels then show the max-level text.
@@ -360,17 +364,17 @@ public class GamePlay_Panel : MonoBehaviour
     #region 更新UI,刷新存档数据
     public void UpdateUIMoney()
     {
-        // "###,###" turns 1234567 into 1,234,567, but prints 0 as an empty string.
-        string d = "###,###";
+        // "#,##0" turns 1234567 into 1,234,567 and prints 0 as "0".
+        string d = "#,##0";
         label_buluo_moneyTotal.text = "$" + GameDataManager.gameData.buluo_moneyTotal.ToString(d);
         label_buluo_shengwang.text = GameDataManager.gameData.buluo_shengwang.ToString(d);
     }
 
     public void UpdateUI()
     {
-        string d = "###,###";
-        // On day 1 of month 1 of year 1 the format is cleared, so the starting zeros print as "0"
-        // instead of blank.
+        string d = "#,##0";
+        // On day 1 of month 1 of year 1 the format is cleared, so the starting figures print
+        // without separators.
         if (GameDataManager.GetDay() == 1 && GameDataManager.GetMonth() == 1 && GameDataManager.GetYear() == 1) { d = ""; }
         label_buluo_date.text = Nongli.BLDateHelper.GetNL(GameDataManager.GetYear(), GameDataManager.GetMonth(), GameDataManager.GetDay());
         label_buluo_name.text = Nongli.BLDateHelper.Truncate(GameDataManager.gameData.buluo_name, 5);
@@ -386,8 +390,7 @@ public class GamePlay_Panel : MonoBehaviour
         label_buluo_level.text = GameTextManager.departmentLevelName[buluo_level - 1];
 
         label_buluo_peopleTotal.text = GameDataManager.gameData.buluo_peopleTotal.ToString(d);
-        // These explicit zero checks are needed because the thousands format would otherwise print
-        // "$" with no digits.
+        // These explicit zero checks print "$0".
         if (GameDataManager.gameData.buluo_salaryTotal == 0)
         {
             label_buluo_salaryTotal.text = "$0";

@@ -17,6 +17,11 @@ public class HintTests
         Assert.Equal("已足够", Launch.Text("QuestionMoney_Label"));
         Assert.Equal("已足够", Launch.Text("QuestionShengWang_Label"));
 
+        // A level of 0 counts as level 1, as on the play panel.
+        GameDataManager.gameData.buluo_level = 0;
+        Player.Run("click Question_Button");
+        Assert.Equal("已足够", Launch.Text("QuestionMoney_Label"));
+
         GameDataManager.gameData.buluo_level = 9;
         Player.Run("click Question_Button");
         Assert.Equal("已达最高级别", Launch.Text("QuestionMoney_Label"));

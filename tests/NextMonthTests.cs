@@ -20,6 +20,11 @@ public class NextMonthTests
         Assert.Equal(100000 + data.buluo_profitTotal, data.buluo_moneyTotal);
         Assert.Equal(30 * (data.buluo_zhaolanDaily / 10), data.buluo_shengwang);
         Assert.Equal(30 * data.buluo_zhaolanDaily, data.buluo_peopleCured);
+
+        // A relaunch shows the saved figures as they were, with no day booked again.
+        string screen = Player.Screen();
+        Player.Start();
+        Assert.Equal(screen, Player.Screen());
     }
 
     [Fact]
