@@ -828,7 +828,7 @@ public class GameDataManager : MonoBehaviour
     }
 
     /// <summary>
-    /// This must index skillName the same way GetRandomSkill does, since the index drawn here also
+    /// This must index skillName the same way GetSkillName does, since the index drawn here also
     /// scales ability.
     /// </summary>
     public static int GetRandomSkillIndex()
@@ -857,7 +857,7 @@ public class GameDataManager : MonoBehaviour
         return GameTextManager.skillName[index];
     }
 
-    public static string GetRandomSkill(int index)
+    public static string GetSkillName(int index)
     {
         return GameTextManager.skillName[index];
     }
@@ -885,7 +885,7 @@ public class GameDataManager : MonoBehaviour
         info.name = GetRandomRenWuName();
 
         int skillIndex = GetRandomSkillIndex();
-        info.skill = GetRandomSkill(skillIndex);
+        info.skill = GetSkillName(skillIndex);
 
         // The integer Range leaves out 3, so gender is always 1 or 2.
         info.gender = UnityEngine.Random.Range(1, 3);
@@ -1052,7 +1052,7 @@ public class GameDataManager : MonoBehaviour
             buluo_incomeTotal += result;
             // This stores the department's net: income less one 30th of its monthly staff pay,
             // truncated to int. It builds up day after day.
-            gameData.buluo_departmentIncome[i] += (int)((float)(result) - tempSalary / 30);
+            gameData.buluo_departmentIncome[i] += (int)(result - tempSalary / 30);
             SaveGameData(gameData.buluo_departmentIncome[i], "buluo_departmentIncome_" + i);
 
         }

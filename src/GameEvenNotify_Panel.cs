@@ -3,7 +3,7 @@ using UnityEngine;
 public class GameEvenNotify_Panel : MonoBehaviour
 {
     #region mark
-    #region 开班手续办理 局部变量
+    #region 事件通知 局部变量
     private UIButton btn_OK;
     public UILabel label_info;
     public UILabel label_title;
@@ -20,7 +20,7 @@ public class GameEvenNotify_Panel : MonoBehaviour
     }
 
     #region mark
-    #region 开班手续办理 按钮点击回调函数
+    #region 事件通知 按钮点击回调函数
     /// <summary>
     /// Fills the popup; both labels are assigned in the inspector and must be set before this is
     /// called.
